@@ -49,6 +49,37 @@ namespace Colorful.OverClock
     };
 
     /// <summary>
+    /// Filled by MyNVAPI.dll: temperatures in degrees, voltages in microvolts (max the set voltage,
+    /// dcur the current one), memory in MB.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct Vols
+    {
+        public int cur;
+        public int min;
+        public int max;
+        public int dcur;
+    };
+
+    internal enum NvThermalController
+    {
+        None = 0,
+        GpuInternal = 1,
+        Unknown = -1
+    }
+
+    internal enum NvThermalTarget
+    {
+        None = 0,
+        Gpu = 1,
+        Memory = 2,
+        PowerSupply = 4,
+        Board = 8,
+        All = 15,
+        Unknown = -1
+    }
+
+    /// <summary>
     /// Pack = 8 caps field alignment at 8 bytes. With only 4-byte fields here, it changes no
     /// offsets.
     /// </summary>

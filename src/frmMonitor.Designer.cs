@@ -25,6 +25,7 @@ namespace Colorful.OverClock
 		public float iBaseGPUClock;
 		public float iBaseMemoryClock;
 		public int CurrentGPUID;
+		private static readonly object DrawLock = new object();
 
 		
 		#region Windows 窗体设计器生成的代码
@@ -309,6 +310,8 @@ namespace Colorful.OverClock
 						points[i+1].X = points[i].X - 1;
 					}
 
+					lock (DrawLock) // libgdiplus 不能多线程同时绘制文字 //
+					{
 					Image bmp = DrawBackground(CurveWidth, CurveHeight, iCount); //网格线图 //
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
@@ -344,6 +347,7 @@ namespace Colorful.OverClock
 						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
 					}
 					gp2.Dispose();
+					}
 
 					System.Threading.Thread.Sleep(1000);
 				}
@@ -401,6 +405,8 @@ namespace Colorful.OverClock
 						}
 					}
 
+					lock (DrawLock) // libgdiplus 不能多线程同时绘制文字 //
+					{
 					Image bmp = DrawBackground(CurveWidth, CurveHeight, iCount); // 网格线图 //
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
@@ -435,6 +441,7 @@ namespace Colorful.OverClock
 						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
 					}
 					gp2.Dispose();
+					}
 
 					System.Threading.Thread.Sleep(1000);
 				}
@@ -493,6 +500,8 @@ namespace Colorful.OverClock
 							}
 						}
 
+						lock (DrawLock) // libgdiplus 不能多线程同时绘制文字 //
+						{
 						Image bmp = DrawBackground(CurveWidth, CurveHeight, iCount); //网格线图 //
 						iCount++; // 图片crol数 //
 						if (iCount >= int.MaxValue)
@@ -527,6 +536,7 @@ namespace Colorful.OverClock
 							gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
 						}
 						gp2.Dispose();
+						}
 						
 						System.Threading.Thread.Sleep(1000);
 					}
@@ -585,6 +595,8 @@ namespace Colorful.OverClock
 						}
 					}
 
+					lock (DrawLock) // libgdiplus 不能多线程同时绘制文字 //
+					{
 					Image bmp = DrawBackground(CurveWidth, CurveHeight, iCount); // 网格线图 //
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
@@ -620,6 +632,7 @@ namespace Colorful.OverClock
 						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
 					}
 					gp2.Dispose();
+					}
 
 					System.Threading.Thread.Sleep(1000);
 				}
@@ -673,6 +686,8 @@ namespace Colorful.OverClock
 					}
 
 					// 绘制曲线图 //
+					lock (DrawLock) // libgdiplus 不能多线程同时绘制文字 //
+					{
 					Image bmp = DrawBackground(CurveWidth, CurveHeight, iCount); // 网格线图 //
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
@@ -709,6 +724,7 @@ namespace Colorful.OverClock
 						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
 					}
 					gp2.Dispose();
+					}
 					
 					System.Threading.Thread.Sleep(1000);
 				}
