@@ -120,6 +120,7 @@ namespace Colorful.OverClock
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "显卡超频";
             this.Load += new System.EventHandler(this.frmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             this.ResumeLayout(false);
 

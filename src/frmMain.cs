@@ -86,6 +86,12 @@ namespace Colorful.OverClock
             ShowOrHide(this.personal, this.personal.FlagHide);
         }
 
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // 关闭监控窗口，由它的 FormClosing 结束曲线线程
+            this.monitor.Close();
+        }
+
         private static void ShowOrHide(Form form, bool hide)
         {
             if (hide)
