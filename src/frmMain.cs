@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -100,7 +100,10 @@ namespace Colorful.OverClock
             }
             else
             {
+                Size clientSize = form.ClientSize;
                 form.Show();
+                // Mono 给无控制框的工具窗口也画出标题栏，客户区因此变小：把窗口放大回原来的客户区
+                form.Size += clientSize - form.ClientSize;
             }
         }
     }

@@ -308,11 +308,15 @@ namespace Colorful.OverClock.Tests
             Ui.Call(this.Main, "btnPersonal_Click", null, null);
             frmPersonal personal = Owned<frmPersonal>();
             Assert.True(personal.Visible);
+            Assert.True(personal.ClientRectangle.Contains(Ui.Get<PictureBox>(personal, "picOKButton").Bounds));
             Ui.Get<TextBox>(personal, "txtID").Text = " Lee ";
             Assert.Equal(new[] { "ID已设置" }, Ui.Answer(() => Ui.Call(personal, "picIDButton_Click", null, null)));
             Assert.Equal("Lee", this.Main.GPUID);
 
-            string picture = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            // The dialog opens in a folder of its own, so Mono's file dialog has one thumbnail to make.
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string picture = Path.Combine(folder, "logo.png");
+            Ui.Get<OpenFileDialog>(personal, "openFileDialog1").InitialDirectory = folder;
             new Bitmap(200, 100).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
             Ui.Answer(() => Ui.Call(personal, "picHeadButton_Click", null, null), picture);
             Assert.Equal(new Size(67, 61), personal.imgCurrentLogo.Size);
@@ -326,7 +330,7 @@ namespace Colorful.OverClock.Tests
             Assert.Equal("Lee", this.Main.GPUID);
             Assert.Equal(new Size(67, 61), this.Main.Logo.Size);
             Assert.NotSame(personal.imgCurrentLogo, this.Main.Logo);
-            File.Delete(picture);
+            Directory.Delete(folder, true);
             File.Delete(Application.StartupPath + @"\" + Utility.GetConfigurationValue("CustomersizeImage"));
         }
 

@@ -37,6 +37,7 @@ namespace Colorful.OverClock.Tests
         public static List<string> Answer(Action action, string fileName = null)
         {
             List<string> texts = new List<string>();
+            int ticks = 0;
             Timer timer = new Timer() { Interval = 50 };
             timer.Tick += delegate
             {
@@ -47,7 +48,8 @@ namespace Colorful.OverClock.Tests
                         texts.Add(Get<string>(form, "msgbox_text"));
                         form.Close();
                     }
-                    else if (form.GetType().Name == "DialogForm" && Get<object>(form, "owner") is FileDialog dialog)
+                    // A file dialog is answered after half a second: Mono's deadlocks when it closes while still making thumbnails.
+                    else if (form.GetType().Name == "DialogForm" && Get<object>(form, "owner") is FileDialog dialog && ++ticks > 10)
                     {
                         Get<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
                         Get<Button>(dialog, "openSaveButton").PerformClick();
