@@ -222,7 +222,7 @@ namespace Colorful.OverClock
 				}
 				// GPU频率监控 //
 				StringBuilder clock = new StringBuilder(200);
-				bool b = MyNVAPI.GetClockCurrent(0, clock);
+				bool b = MyNVAPI.GetClockCurrent(this.CurrentGPUID, clock);
 				if (this.iBaseGPUClock > 0)
 				{
 					if (b)
@@ -320,6 +320,7 @@ namespace Colorful.OverClock
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
+					p.Dispose();
 
 					Bitmap resultBmp = new Bitmap(PanelWidth, PanelHeight); // 生成最终结果图片 //
 					Graphics gp2 = Graphics.FromImage(resultBmp);
@@ -333,20 +334,27 @@ namespace Colorful.OverClock
 					gp2.DrawString("GPU温度", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}℃", t.cur.ToString()), font, brush, 350, 0);
 					// 绘制文字 //
+					font.Dispose();
 					font = new Font("宋体", 8);
 					gp2.DrawString(string.Format("最小{0}℃, 最大{1}℃",minTem, maxTem), font, brush, 50, 53);
 					gp2.Dispose();
+					font.Dispose();
+					brush.Dispose();
+					bmp.Dispose();
 
 					gp2 = GetRealCurvePanel(panelIndex); // 显示最终结果 //
 					gp2.Clear(Color.Transparent); // 设置成透明背景 //
 					gp2.DrawImage(resultBmp, 0, 0);
 					// 绘制特定位置的文字 //
-					if (flagShowText && iLocal < points.Length && iLocal > 0)
+					int iShowLocal = iLocal; // 鼠标事件随时改写 iLocal，只读一次 //
+					if (flagShowText && iShowLocal < points.Length && iShowLocal > 0)
 					{
-						bmp = Utility.GetTextImage(values[iLocal].ToString());
-						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
+						bmp = Utility.GetTextImage(values[iShowLocal].ToString());
+						gp2.DrawImage(bmp, PanelWidth-iShowLocal-10 - System.Text.Encoding.Default.GetByteCount(iShowLocal.ToString())*4/2, 28);
+						bmp.Dispose();
 					}
 					gp2.Dispose();
+					resultBmp.Dispose();
 					}
 
 					System.Threading.Thread.Sleep(1000);
@@ -415,6 +423,7 @@ namespace Colorful.OverClock
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
+					p.Dispose();
 
 					Bitmap resultBmp = new Bitmap(PanelWidth, PanelHeight); // 生成最终结果图片 //
 					Graphics gp2 = Graphics.FromImage(resultBmp);
@@ -428,19 +437,26 @@ namespace Colorful.OverClock
 					gp2.DrawString("GPU频率", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}MHz", gpuClock.ToString()), font, brush, 340, 0);
 					// 绘制文字 //
+					font.Dispose();
 					font = new Font("宋体", 8);
 					gp2.DrawString(string.Format("最小{0}MHz, 最大{1}MHz",minClock, maxClock), font, brush, 50, 53);
 					gp2.Dispose();
+					font.Dispose();
+					brush.Dispose();
+					bmp.Dispose();
 
 					gp2 = GetRealCurvePanel(panelIndex); // 显示最终结果 //
 					gp2.DrawImage(resultBmp, 0, 0);
 					// 绘制特定位置的文字 //
-					if (flagShowText && iLocal < points.Length && iLocal > 0)
+					int iShowLocal = iLocal; // 鼠标事件随时改写 iLocal，只读一次 //
+					if (flagShowText && iShowLocal < points.Length && iShowLocal > 0)
 					{
-						bmp = Utility.GetTextImage(values[iLocal].ToString());
-						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
+						bmp = Utility.GetTextImage(values[iShowLocal].ToString());
+						gp2.DrawImage(bmp, PanelWidth-iShowLocal-10 - System.Text.Encoding.Default.GetByteCount(iShowLocal.ToString())*4/2, 28);
+						bmp.Dispose();
 					}
 					gp2.Dispose();
+					resultBmp.Dispose();
 					}
 
 					System.Threading.Thread.Sleep(1000);
@@ -477,7 +493,7 @@ namespace Colorful.OverClock
 
 						// 获取数据 //
 						sb = new StringBuilder(200);
-						if (MyNVAPI.GetClockCurrent(0, sb))
+						if (MyNVAPI.GetClockCurrent(this.CurrentGPUID, sb))
 						{// 成功获取数据 //
 							strClocks = sb.ToString();
 							gpuClock = (int)float.Parse(Utility.GetSpecialValueFromStr(strClocks, "memory"));
@@ -510,6 +526,7 @@ namespace Colorful.OverClock
 						Pen p = new Pen(curveColor);
 						gp1.DrawLines(p, points);
 						gp1.Dispose();
+						p.Dispose();
 
 						Bitmap resultBmp = new Bitmap(PanelWidth, PanelHeight); // 生成最终结果图片 //
 						Graphics gp2 = Graphics.FromImage(resultBmp);
@@ -523,19 +540,26 @@ namespace Colorful.OverClock
 						gp2.DrawString("显存频率", font, brush, 400, 0);
 						gp2.DrawString(string.Format("{0}MHz", gpuClock.ToString()), font, brush, 340, 0);
 						// 绘制文字 //
+						font.Dispose();
 						font = new Font("宋体", 8);
 						gp2.DrawString(string.Format("最小{0}MHz, 最大{1}MHz",minClock, maxClock), font, brush, 50, 53);
 						gp2.Dispose();
+						font.Dispose();
+						brush.Dispose();
+						bmp.Dispose();
 						
 						gp2 = GetRealCurvePanel(panelIndex); // 显示最终结果 //
 						gp2.DrawImage(resultBmp, 0, 0);
 						// 绘制特定位置的文字 //
-						if (flagShowText && iLocal < points.Length && iLocal > 0)
+						int iShowLocal = iLocal; // 鼠标事件随时改写 iLocal，只读一次 //
+						if (flagShowText && iShowLocal < points.Length && iShowLocal > 0)
 						{
-							bmp = Utility.GetTextImage(values[iLocal].ToString());
-							gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
+							bmp = Utility.GetTextImage(values[iShowLocal].ToString());
+							gp2.DrawImage(bmp, PanelWidth-iShowLocal-10 - System.Text.Encoding.Default.GetByteCount(iShowLocal.ToString())*4/2, 28);
+							bmp.Dispose();
 						}
 						gp2.Dispose();
+						resultBmp.Dispose();
 						}
 						
 						System.Threading.Thread.Sleep(1000);
@@ -605,6 +629,7 @@ namespace Colorful.OverClock
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
+					p.Dispose();
 
 					Bitmap resultBmp = new Bitmap(PanelWidth, PanelHeight); // 生成最终结果图片 //
 					Graphics gp2 = Graphics.FromImage(resultBmp);
@@ -618,20 +643,27 @@ namespace Colorful.OverClock
 					gp2.DrawString("风扇转速", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}RPM", t.ToString()), font, brush, 340, 0);
 					// 绘制文字 //
+					font.Dispose();
 					font = new Font("宋体", 8);
 					gp2.DrawString(string.Format("最小{0}RPM, 最大{1}RPM",minTem, maxTem), font, brush, 50, 53);
 					gp2.Dispose();
+					font.Dispose();
+					brush.Dispose();
+					bmp.Dispose();
 
 					gp2 = GetRealCurvePanel(panelIndex); // 显示最终结果 //
 
 					gp2.DrawImage(resultBmp, 0, 0);
 					// 绘制特定位置的文字 //
-					if (flagShowText && iLocal < points.Length && iLocal > 0)
+					int iShowLocal = iLocal; // 鼠标事件随时改写 iLocal，只读一次 //
+					if (flagShowText && iShowLocal < points.Length && iShowLocal > 0)
 					{
-						bmp = Utility.GetTextImage(values[iLocal].ToString());
-						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
+						bmp = Utility.GetTextImage(values[iShowLocal].ToString());
+						gp2.DrawImage(bmp, PanelWidth-iShowLocal-10 - System.Text.Encoding.Default.GetByteCount(iShowLocal.ToString())*4/2, 28);
+						bmp.Dispose();
 					}
 					gp2.Dispose();
+					resultBmp.Dispose();
 					}
 
 					System.Threading.Thread.Sleep(1000);
@@ -696,6 +728,7 @@ namespace Colorful.OverClock
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
+					p.Dispose();
 					// 将曲线图附在具有相应大小的底图上 //
 					Bitmap resultBmp = new Bitmap(PanelWidth, PanelHeight); // 生成最终结果图片 //
 					Graphics gp2 = Graphics.FromImage(resultBmp);
@@ -710,20 +743,27 @@ namespace Colorful.OverClock
 					gp2.DrawString(string.Format("0V"), font, brush, 30, 47);
 					gp2.DrawString("GPU电压", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}V", t.dcur/1000000.0), font, brush, 340, 0);
+					font.Dispose();
 					font = new Font("宋体", 8);
 					gp2.DrawString(string.Format("最小{0}V, 最大{1}V",minTem/1000000.0, maxTem/1000000.0), font, brush, 50, 53);
 					gp2.Dispose();
+					font.Dispose();
+					brush.Dispose();
+					bmp.Dispose();
 
 					// 显示最终结果 //
 					gp2 = GetRealCurvePanel(panelIndex); 
 					gp2.DrawImage(resultBmp, 0, 0);
 					// 绘制特定位置的文字 //
-					if (flagShowText && iLocal < points.Length && iLocal > 0)
+					int iShowLocal = iLocal; // 鼠标事件随时改写 iLocal，只读一次 //
+					if (flagShowText && iShowLocal < points.Length && iShowLocal > 0)
 					{
-						bmp = Utility.GetTextImage(values[iLocal].ToString());
-						gp2.DrawImage(bmp, PanelWidth-iLocal-10 - System.Text.Encoding.Default.GetByteCount(iLocal.ToString())*4/2, 28);
+						bmp = Utility.GetTextImage(values[iShowLocal].ToString());
+						gp2.DrawImage(bmp, PanelWidth-iShowLocal-10 - System.Text.Encoding.Default.GetByteCount(iShowLocal.ToString())*4/2, 28);
+						bmp.Dispose();
 					}
 					gp2.Dispose();
+					resultBmp.Dispose();
 					}
 					
 					System.Threading.Thread.Sleep(1000);
@@ -760,6 +800,8 @@ namespace Colorful.OverClock
 			Pen p2 = new Pen(boxColor);
 			gp.DrawRectangle(p2, 0, 0, width-1, height-1); // 绘制边框 //
 			gp.Dispose();
+			p.Dispose();
+			p2.Dispose();
 			return result;
 		}
 

@@ -79,6 +79,7 @@ namespace Colorful.OverClock
                 System.Drawing.Bitmap original = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(fileName);
                 // The picked image is scaled to 0x43 by 0x3d, that is 67 by 61 pixels.
                 this.imgCurrentLogo = Utility.ResizeImage(original, 0x43, 0x3d);
+                original.Dispose();
                 this.picLogo.Image = this.imgCurrentLogo;
                 // The name is an 18-digit timestamp plus the original extension, so each selection
                 // writes a new file beside the program.

@@ -156,9 +156,13 @@ namespace Colorful.OverClock
             if (this.flagLock2 && iBaseGPUClock > 0)
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder(200);
-                MyNVAPI.GetClockBasePs20(CurrentGPUID, sb);
-                string jsClock2 = sb.ToString();
-                int iClock2 = (int)float.Parse(Utility.GetSpecialValueFromStr(jsClock2, "gpu"));
+                // Like the memory row, the clock stays 0 if the read fails.
+                int iClock2 = 0;
+                if (MyNVAPI.GetClockBasePs20(CurrentGPUID, sb))
+                {
+                    string jsClock2 = sb.ToString();
+                    iClock2 = (int)float.Parse(Utility.GetSpecialValueFromStr(jsClock2, "gpu"));
+                }
                 // The allowed range is 80% to 120% of base. A base of 1500 MHz gives 1200 to 1800
                 // MHz.
                 this.maxValue2 = (int)(iBaseGPUClock * 120 / 100);
@@ -917,7 +921,7 @@ namespace Colorful.OverClock
 
         private void picGameModeButton_MouseHover(object sender, EventArgs e)
         {
-            this.picAutoOverClockButton.Height = 27;
+            this.picGameModeButton.Height = 27;
             this.picGameModeButton.Image = Resource1.imgRGameModeEnter;
         }
 
@@ -925,7 +929,7 @@ namespace Colorful.OverClock
         {
             if (this._WorkMode != "GameMode")
             {
-                this.picAutoOverClockButton.Height = 24;
+                this.picGameModeButton.Height = 24;
                 this.picGameModeButton.Image = Resource1.imgRGameMode;
             }
         }

@@ -102,6 +102,13 @@ namespace Colorful.OverClock.Tests
             Assert.False(monitor.Visible);
             Ui.Call(this.Main, "btnMonitor_Click", null, null);
             Assert.True(monitor.Visible);
+
+            // A selected card whose clocks cannot be read gets no clock curves, and its other curves keep running.
+            frmMonitor other = new frmMonitor() { Owner = this.Main, iBaseGPUClock = 1006, iBaseMemoryClock = 3004, CurrentGPUID = 1 };
+            other.Show();
+            Ui.Pump(1200);
+            Assert.Equal(new[] { true, true, true, false, false }, Ui.Get<Thread[]>(other, "RealCurveThread").Select(t => t != null && t.IsAlive));
+            other.Close();
         }
 
         [Fact]
@@ -118,6 +125,13 @@ namespace Colorful.OverClock.Tests
             MyNVAPI.SetCoolerLevels(0, 55, 1);
             Ui.Pump(1500);
             Assert.Equal("55", Text(right, "txtInput1"));
+
+            // A selected card whose clock read fails: the locked clock rows show 0 on each tick.
+            frmRight other = new frmRight() { Owner = this.Main, iBaseGPUClock = 1006, iBaseMemoryClock = 3004, CurrentGPUID = 1 };
+            Ui.Answer(() => other.Show());
+            Ui.Call(other, "timer1_Tick", null, null);
+            Assert.Equal(new[] { "0", "0" }, new[] { Text(other, "txtInput2"), Text(other, "txtInput3") });
+            other.Close();
         }
 
         [Fact]
