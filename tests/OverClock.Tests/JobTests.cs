@@ -95,8 +95,11 @@ namespace Colorful.OverClock.Tests
             Ui.Call(monitor, "picRealCurve_MouseMove", Ui.Get<PictureBox>(monitor, "picRealCurve0"), new MouseEventArgs(MouseButtons.None, 0, 400, 30, 0));
             Assert.True(Ui.Get<bool>(monitor, "flagShowText"));
             Assert.Equal(460 - 400 - 10, Ui.Get<int>(monitor, "iLocal"));
-            Ui.Pump(1200);
+            long memory = System.Diagnostics.Process.GetCurrentProcess().WorkingSet64;
+            Ui.Pump(3000);
             Assert.All(threads, t => Assert.True(t.IsAlive));
+            // Each redraw frees its pictures, pens, fonts and brushes: memory stays level.
+            Assert.InRange(System.Diagnostics.Process.GetCurrentProcess().WorkingSet64 - memory, long.MinValue, 2000000);
 
             Ui.Call(this.Main, "btnMonitor_Click", null, null);
             Assert.False(monitor.Visible);
