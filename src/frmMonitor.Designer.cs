@@ -203,7 +203,7 @@ namespace Colorful.OverClock
 			}
 		}
 
-		// 检查面板是否为chkble，，若是，开启相应监控线程 //
+		// 检查各项数据能否读取，若能，开启相应监控线程 //
 		private void InitRealCurve()
 		{
 			try
@@ -300,7 +300,7 @@ namespace Colorful.OverClock
 					Point newPoint = new Point(CurveWidth, lNewPix);
 					int numToCopy = (iCount > (CurveWidth - 2))?CurveWidth:iCount+2;
 					values = new int[numToCopy];
-					values[0] = t.cur;;
+					values[0] = t.cur;
 					points = new Point[numToCopy];
 					points[0] = newPoint;
 					for (int i = 0; i < numToCopy - 1; i++)
@@ -316,7 +316,7 @@ namespace Colorful.OverClock
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
 						iCount = (iCount%8) + 400;
-					Graphics gp1 = Graphics.FromImage((Image)bmp);
+					Graphics gp1 = Graphics.FromImage(bmp);
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
@@ -366,7 +366,7 @@ namespace Colorful.OverClock
 		private void GPUClockRealCurve(int panelIndex)
 		{
 			int iCount = 0;
-			double lOsc = 0f;
+			double lOsc = 0;
 
 			if (this.iBaseGPUClock > 0)
 			{
@@ -401,7 +401,7 @@ namespace Colorful.OverClock
 						Point newPoint = new Point(CurveWidth, lNewPix);
 						int numToCopy = (iCount > (CurveWidth - 2))?CurveWidth:iCount+2;
 						values = new float[numToCopy];
-						values[0] = gpuClock;;
+						values[0] = gpuClock;
 						points = new Point[numToCopy];
 						points[0] = newPoint;
 
@@ -419,7 +419,7 @@ namespace Colorful.OverClock
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
 						iCount = (iCount%8) + 400;
-					Graphics gp1 = Graphics.FromImage((Image)bmp);
+					Graphics gp1 = Graphics.FromImage(bmp);
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
@@ -433,7 +433,7 @@ namespace Colorful.OverClock
 					Font font = new Font("宋体", 9);
 					Brush brush = new SolidBrush(textColor);
 					gp2.DrawString(string.Format("{0}MHz", max.ToString()), font, brush, 5, 8);
-					gp2.DrawString(string.Format("{0}MHz", "0"), font, brush, 20, 45);
+					gp2.DrawString("0MHz", font, brush, 20, 45);
 					gp2.DrawString("GPU频率", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}MHz", gpuClock.ToString()), font, brush, 340, 0);
 					// 绘制文字 //
@@ -468,7 +468,7 @@ namespace Colorful.OverClock
 		private void MemoryClockRealCurve(int panelIndex)
 		{
 			int iCount = 0;
-			double lOsc = 0f;
+			double lOsc = 0;
 			
 			if (this.iBaseMemoryClock > 0)
 			{
@@ -484,7 +484,7 @@ namespace Colorful.OverClock
 					int lNewPix = CurveHeight-(int)(lOsc*memClockInit);
 					Point[] points = new Point[] { new Point(CurveWidth, lNewPix) };
 					float[] values = new float[] {memClockInit};
-					float gpuClock = memClockInit;
+					float memClock = memClockInit;
 
 					while (true)
 					{
@@ -496,15 +496,15 @@ namespace Colorful.OverClock
 						if (MyNVAPI.GetClockCurrent(this.CurrentGPUID, sb))
 						{// 成功获取数据 //
 							strClocks = sb.ToString();
-							gpuClock = (int)float.Parse(Utility.GetSpecialValueFromStr(strClocks, "memory"));
-							if (minClock > gpuClock) minClock = gpuClock;
-							if (maxClock < gpuClock) maxClock = gpuClock;
+							memClock = (int)float.Parse(Utility.GetSpecialValueFromStr(strClocks, "memory"));
+							if (minClock > memClock) minClock = memClock;
+							if (maxClock < memClock) maxClock = memClock;
 							// 计算新当前点的数据 //
-							lNewPix = CurveHeight-(int)(lOsc*gpuClock);
+							lNewPix = CurveHeight-(int)(lOsc*memClock);
 							Point newPoint = new Point(CurveWidth, lNewPix);
 							int numToCopy = (iCount > (CurveWidth - 2))?CurveWidth:iCount+2;
 							values = new float[numToCopy];
-							values[0] = gpuClock;
+							values[0] = memClock;
 							points = new Point[numToCopy];
 							points[0] = newPoint;
 
@@ -522,7 +522,7 @@ namespace Colorful.OverClock
 						iCount++; // 图片crol数 //
 						if (iCount >= int.MaxValue)
 							iCount = (iCount%8) + 400;
-						Graphics gp1 = Graphics.FromImage((Image)bmp);
+						Graphics gp1 = Graphics.FromImage(bmp);
 						Pen p = new Pen(curveColor);
 						gp1.DrawLines(p, points);
 						gp1.Dispose();
@@ -536,9 +536,9 @@ namespace Colorful.OverClock
 						Font font = new Font("宋体", 9);
 						Brush brush = new SolidBrush(textColor);
 						gp2.DrawString(string.Format("{0}MHz", max.ToString()), font, brush, 6, 8);
-						gp2.DrawString(string.Format("{0}MHz", "0"), font, brush, 20, 45);
+						gp2.DrawString("0MHz", font, brush, 20, 45);
 						gp2.DrawString("显存频率", font, brush, 400, 0);
-						gp2.DrawString(string.Format("{0}MHz", gpuClock.ToString()), font, brush, 340, 0);
+						gp2.DrawString(string.Format("{0}MHz", memClock.ToString()), font, brush, 340, 0);
 						// 绘制文字 //
 						font.Dispose();
 						font = new Font("宋体", 8);
@@ -581,12 +581,12 @@ namespace Colorful.OverClock
 			if (MyNVAPI.GetCoolerSettings(0, ref info) && info.count > 0)
 			{
 				string strInfo = Encoding.Default.GetString(info.binfo);
-				int t = int.Parse(Utility.GetSpecialValueFromStr(strInfo, "speed"));
-				int minTem = t , maxTem = t;
+				int speed = int.Parse(Utility.GetSpecialValueFromStr(strInfo, "speed"));
+				int minSpeed = speed , maxSpeed = speed;
 				int currentLevel = int.Parse(Utility.GetSpecialValueFromStr(strInfo, "currentLevel"));
-				int lNewPix = CurveHeight-(int)(lOsc*t);
+				int lNewPix = CurveHeight-(int)(lOsc*speed);
 				Point[] points = new Point[] { new Point(CurveWidth, lNewPix) };
-				int[] values = new int[] {t};
+				int[] values = new int[] {speed};
 				
 				while (true)
 				{
@@ -599,15 +599,15 @@ namespace Colorful.OverClock
 					if (MyNVAPI.GetCoolerSettings(0, ref info))
 					{
 						strInfo = Encoding.Default.GetString(info.binfo);
-						t = int.Parse(Utility.GetSpecialValueFromStr(strInfo, "speed"));
-						if (minTem > t) minTem = t;
-						if (maxTem < t) maxTem = t;
+						speed = int.Parse(Utility.GetSpecialValueFromStr(strInfo, "speed"));
+						if (minSpeed > speed) minSpeed = speed;
+						if (maxSpeed < speed) maxSpeed = speed;
 						// 计算新的点的数据 //
-						lNewPix = CurveHeight-(int)(lOsc*t);
+						lNewPix = CurveHeight-(int)(lOsc*speed);
 						Point newPoint = new Point(CurveWidth, lNewPix);
 						int numToCopy = (iCount > (CurveWidth - 2))?CurveWidth:iCount+2;
 						values = new int[numToCopy];
-						values[0] = t;;
+						values[0] = speed;
 						points = new Point[numToCopy];
 						points[0] = newPoint;
 
@@ -625,7 +625,7 @@ namespace Colorful.OverClock
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
 						iCount = (iCount%8) + 400;
-					Graphics gp1 = Graphics.FromImage((Image)bmp);
+					Graphics gp1 = Graphics.FromImage(bmp);
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
@@ -639,13 +639,13 @@ namespace Colorful.OverClock
 					Font font = new Font("宋体", 9);
 					Brush brush = new SolidBrush(textColor);
 					gp2.DrawString(string.Format("{0}RPM", max.ToString()), font, brush, 5, 8);
-					gp2.DrawString(string.Format("{0}RPM", "0"), font, brush, 20, 45);
+					gp2.DrawString("0RPM", font, brush, 20, 45);
 					gp2.DrawString("风扇转速", font, brush, 400, 0);
-					gp2.DrawString(string.Format("{0}RPM", t.ToString()), font, brush, 340, 0);
+					gp2.DrawString(string.Format("{0}RPM", speed.ToString()), font, brush, 340, 0);
 					// 绘制文字 //
 					font.Dispose();
 					font = new Font("宋体", 8);
-					gp2.DrawString(string.Format("最小{0}RPM, 最大{1}RPM",minTem, maxTem), font, brush, 50, 53);
+					gp2.DrawString(string.Format("最小{0}RPM, 最大{1}RPM",minSpeed, maxSpeed), font, brush, 50, 53);
 					gp2.Dispose();
 					font.Dispose();
 					brush.Dispose();
@@ -677,7 +677,7 @@ namespace Colorful.OverClock
 		{
 			int iCount = 0;
 			int max = 1212000, min = 0;
-			double lOsc = 0f;
+			double lOsc = 0;
 			// 初始化电压监控曲线图 //
 			Vols t = new Vols();
 			MyNVAPI.GetVoltages(0, ref t);
@@ -687,7 +687,7 @@ namespace Colorful.OverClock
 				lOsc = (double)CurveHeight/(max-min);
 				int lNewPix = CurveHeight-(int)((t.dcur-min)*lOsc);
 				Point[] points = new Point[] { new Point(CurveWidth, lNewPix) };
-				int minTem = t.dcur , maxTem = t.dcur;
+				int minVoltage = t.dcur , maxVoltage = t.dcur;
 				
 				while (true)
 				{
@@ -700,8 +700,8 @@ namespace Colorful.OverClock
 
 					// 计算曲线图所需数据 //
 					lNewPix = CurveHeight-(int)((t.dcur-min)*lOsc);
-					if (minTem > t.dcur) minTem = t.dcur;
-					if (maxTem < t.dcur) maxTem = t.dcur;
+					if (minVoltage > t.dcur) minVoltage = t.dcur;
+					if (maxVoltage < t.dcur) maxVoltage = t.dcur;
 
 					Point newPoint = new Point(CurveWidth, lNewPix);
 					int numToCopy = (iCount > (CurveWidth - 2))?CurveWidth:iCount+2;
@@ -724,7 +724,7 @@ namespace Colorful.OverClock
 					iCount++; // 图片crol数 //
 					if (iCount >= int.MaxValue)
 						iCount = (iCount%8) + 400;
-					Graphics gp1 = Graphics.FromImage((Image)bmp);
+					Graphics gp1 = Graphics.FromImage(bmp);
 					Pen p = new Pen(curveColor);
 					gp1.DrawLines(p, points);
 					gp1.Dispose();
@@ -738,14 +738,13 @@ namespace Colorful.OverClock
 					// 在曲线图上写入结果 //
 					Font font = new Font("宋体", 9);
 					Brush brush = new SolidBrush(textColor);
-					double voltage1 = max/1000000.0;
-					gp2.DrawString(string.Format("{0}V", voltage1), font, brush, 8, 6);
-					gp2.DrawString(string.Format("0V"), font, brush, 30, 47);
+					gp2.DrawString(string.Format("{0}V", max/1000000.0), font, brush, 8, 6);
+					gp2.DrawString("0V", font, brush, 30, 47);
 					gp2.DrawString("GPU电压", font, brush, 400, 0);
 					gp2.DrawString(string.Format("{0}V", t.dcur/1000000.0), font, brush, 340, 0);
 					font.Dispose();
 					font = new Font("宋体", 8);
-					gp2.DrawString(string.Format("最小{0}V, 最大{1}V",minTem/1000000.0, maxTem/1000000.0), font, brush, 50, 53);
+					gp2.DrawString(string.Format("最小{0}V, 最大{1}V",minVoltage/1000000.0, maxVoltage/1000000.0), font, brush, 50, 53);
 					gp2.Dispose();
 					font.Dispose();
 					brush.Dispose();
@@ -777,7 +776,7 @@ namespace Colorful.OverClock
 			Point[] pts;
 			Pen p = new Pen(gridColor);
 			Bitmap result = new Bitmap(width, height);
-			Graphics gp = Graphics.FromImage((Image)result);
+			Graphics gp = Graphics.FromImage(result);
 			gp.Clear(Color.Transparent);
 			// 网格线画法:画横线A和竖线B //
 			// A //
@@ -790,7 +789,7 @@ namespace Colorful.OverClock
 			}
 			// B //
 			int vCount = 0;
-			int vter = t*1%8;
+			int vter = t%8;
 			while (vCount < width)
 			{
 				pts = new Point[2] { new Point(width-vCount - vter, 0), new Point(width-vCount - vter, height - 1) };
