@@ -38,7 +38,7 @@ namespace Colorful.OverClock
             LoadCurrentInfo();
 
             //刷新
-            RefushCurrent();
+            RefreshCurrent();
         }
        
         /// <summary>
@@ -111,7 +111,7 @@ namespace Colorful.OverClock
         /// <summary>
         /// 刷新定时器
         /// </summary>
-        private void RefushCurrent()
+        private void RefreshCurrent()
         {
             // Each tick calls LoadCurrentInfo, so locked rows follow the hardware once a second.
             timer1.Enabled = true;
@@ -144,7 +144,7 @@ namespace Colorful.OverClock
                         this.lblMin1.Text = this.minValue1.ToString() + "%";
                         this.lblMax1.Text = this.maxValue1.ToString() + "%";
 
-                        this.txtInput1.Text = CurrentFanspeed.ToString(); ;
+                        this.txtInput1.Text = CurrentFanspeed.ToString();
                         // Maps the value onto the bar. With min 30, max 100, speed 65 and travel
                         // 100: 100 * (65 - 30) / 70 = 50 pixels from the bar's left edge.
                         this.picVernierButton1.Left = picScrollbar1.Left + (int)(LengthScrollbar * 1.0 * (CurrentFanspeed - this.minValue1) / (this.maxValue1 - this.minValue1));
@@ -169,7 +169,7 @@ namespace Colorful.OverClock
                 this.minValue2 = (int)(iBaseGPUClock * 80 / 100);
                 this.lblMin2.Text = this.minValue2.ToString() + "MHz";
                 this.lblMax2.Text = this.maxValue2.ToString() + "MHz";
-                this.txtInput2.Text = iClock2.ToString(); ;
+                this.txtInput2.Text = iClock2.ToString();
                 // A clock at or below the minimum pins the knob to the left end instead of giving
                 // a zero or negative offset.
                 if (iClock2 > minValue2)
@@ -195,7 +195,7 @@ namespace Colorful.OverClock
                 }
                 this.lblMin3.Text = this.minValue3.ToString() + "MHz";
                 this.lblMax3.Text = this.maxValue3.ToString() + "MHz";
-                this.txtInput3.Text = iMem.ToString(); ;
+                this.txtInput3.Text = iMem.ToString();
 
                 if (iMem > minValue3)
                     this.picVernierButton3.Left = picScrollbar3.Left + (int)(LengthScrollbar * 1.0 * (iMem - this.minValue3) / (this.maxValue3 - this.minValue3));
@@ -217,7 +217,7 @@ namespace Colorful.OverClock
                     this.minValue4 = 800000;
                     this.maxValue4 = 1212000;
                     this.lblMin4.Text = string.Format("{0}V", (minValue4 / 1000000.0));
-                    this.lblMax4.Text = string.Format("{0}V", (maxValue4 / 1000000.0)); ;
+                    this.lblMax4.Text = string.Format("{0}V", (maxValue4 / 1000000.0));
                     this.txtInput4.Text = string.Format("{0}", (iCore / 1000000.0));
                     if (iCore > minValue4)
                         this.picVernierButton4.Left = picScrollbar4.Left + (int)(LengthScrollbar * 1.0 * (iCore - this.minValue4) / (this.maxValue4 - this.minValue4));
@@ -280,8 +280,7 @@ namespace Colorful.OverClock
                     System.Windows.Forms.MessageBox.Show("设置成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The knob is moved only after the driver accepts the level, so a refused
                     // value leaves the slider where it was.
-                    int value = int.Parse(this.txtInput1.Text);
-                    this.picVernierButton1.Left = picScrollbar1.Left + (int)(LengthScrollbar * 1.0 * (value - this.minValue1) / (this.maxValue1 - this.minValue1));
+                    this.picVernierButton1.Left = picScrollbar1.Left + (int)(LengthScrollbar * 1.0 * (level - this.minValue1) / (this.maxValue1 - this.minValue1));
                     // Confirm is enabled only while the row is unlocked, so this toggle always
                     // locks it again. That lets the timer resume refreshing the row.
                     this.picLock1_DoubleClick(null, null);
@@ -380,8 +379,8 @@ namespace Colorful.OverClock
             {
                 // Volts typed by the user become microvolts to match the range. For example, 1.05
                 // becomes 1050000.
-                int iParaLev = (int)(level * 1000000);
-                if ((iParaLev < this.minValue4) || (iParaLev > this.maxValue4))
+                int microvolts = (int)(level * 1000000);
+                if ((microvolts < this.minValue4) || (microvolts > this.maxValue4))
                 {
                     System.Windows.Forms.MessageBox.Show("参数超出允许的范围");
                     return;
@@ -392,8 +391,8 @@ namespace Colorful.OverClock
                 MyNVAPI.GetVoltages(0, ref vol);
                 // SetVoltages receives the change, not the target. A target of 1050000 with a
                 // current max of 1000000 sends 50000.
-                int cur = iParaLev - vol.max;
-                if (MyNVAPI.SetVoltages(0, cur))
+                int delta = microvolts - vol.max;
+                if (MyNVAPI.SetVoltages(0, delta))
                 {
                     System.Windows.Forms.MessageBox.Show("设置成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.picLock4_DoubleClick(null, null);
@@ -581,8 +580,8 @@ namespace Colorful.OverClock
                     int left = picVernierButton1.Left - picScrollbar1.Left;
                     // This is the reverse of the mapping in LoadCurrentInfo. With min 30, max 100
                     // and travel 100, a knob 50 pixels in gives 50 * 70 / 100 + 30 = 65.
-                    int bufi = (int)(left * (this.maxValue1 - this.minValue1) * 1.0 / LengthScrollbar) + minValue1;
-                    this.txtInput1.Text = bufi.ToString();
+                    int value = (int)(left * (this.maxValue1 - this.minValue1) * 1.0 / LengthScrollbar) + minValue1;
+                    this.txtInput1.Text = value.ToString();
                 }
             }
         }
@@ -606,8 +605,8 @@ namespace Colorful.OverClock
                     this.picVernierButton2.Left = this.picVernierButton2.Left + System.Windows.Forms.Cursor.Position.X - _oldPosition.X;
                     _oldPosition = System.Windows.Forms.Cursor.Position;
                     int left = picVernierButton2.Left - picScrollbar2.Left;
-                    int bufi = (int)(left * (this.maxValue2 - this.minValue2) * 1.0 / LengthScrollbar) + minValue2;
-                    this.txtInput2.Text = bufi.ToString();
+                    int value = (int)(left * (this.maxValue2 - this.minValue2) * 1.0 / LengthScrollbar) + minValue2;
+                    this.txtInput2.Text = value.ToString();
                 }
             }
         }
@@ -630,8 +629,8 @@ namespace Colorful.OverClock
                     this.picVernierButton3.Left = this.picVernierButton3.Left + System.Windows.Forms.Cursor.Position.X - _oldPosition.X;
                     _oldPosition = System.Windows.Forms.Cursor.Position;
                     int left = picVernierButton3.Left - picScrollbar3.Left;
-                    int bufi = (int)(left * (this.maxValue3 - this.minValue3) * 1.0 / LengthScrollbar) + minValue3;
-                    this.txtInput3.Text = bufi.ToString();
+                    int value = (int)(left * (this.maxValue3 - this.minValue3) * 1.0 / LengthScrollbar) + minValue3;
+                    this.txtInput3.Text = value.ToString();
                 }
             }
         }
@@ -654,10 +653,10 @@ namespace Colorful.OverClock
                     this.picVernierButton4.Left = this.picVernierButton4.Left + System.Windows.Forms.Cursor.Position.X - _oldPosition.X;
                     _oldPosition = System.Windows.Forms.Cursor.Position;
                     int left = picVernierButton4.Left - picScrollbar4.Left;
-                    // bufi is in microvolts, while the box shows volts. 48 pixels gives 800000 +
+                    // value is in microvolts, while the box shows volts. 48 pixels gives 800000 +
                     // 48 * 412000 / 100 = 997760, shown as 0.99776.
-                    int bufi = (int)(left * (this.maxValue4 - this.minValue4) * 1.0 / LengthScrollbar) + minValue4;
-                    this.txtInput4.Text = string.Format("{0}", bufi / 1000000.0);
+                    int value = (int)(left * (this.maxValue4 - this.minValue4) * 1.0 / LengthScrollbar) + minValue4;
+                    this.txtInput4.Text = string.Format("{0}", value / 1000000.0);
                 }
             }
         }
@@ -680,8 +679,8 @@ namespace Colorful.OverClock
                     this.picVernierButton6.Left = this.picVernierButton6.Left + System.Windows.Forms.Cursor.Position.X - _oldPosition.X;
                     _oldPosition = System.Windows.Forms.Cursor.Position;
                     int left = picVernierButton6.Left - picScrollbar6.Left;
-                    int bufi = (int)(left * (this.maxValue6 - this.minValue6) * 1.0 / LengthScrollbar) + minValue6;
-                    this.txtInput6.Text = bufi.ToString();
+                    int value = (int)(left * (this.maxValue6 - this.minValue6) * 1.0 / LengthScrollbar) + minValue6;
+                    this.txtInput6.Text = value.ToString();
                 }
             }
         }
@@ -735,36 +734,36 @@ namespace Colorful.OverClock
                     string iGPUSpeed = "0";
                     string iPower = "0";
 
-                    Infos iFan = new Infos();
-                    iFan.binfo = new byte[5000];
-                    if (MyNVAPI.GetCoolerSettings(0, ref iFan) == true)
+                    Infos info = new Infos();
+                    info.binfo = new byte[5000];
+                    if (MyNVAPI.GetCoolerSettings(0, ref info) == true)
                     {
-                        if (iFan.count > 0)
+                        if (info.count > 0)
                         {
-                            string jsFan = System.Text.Encoding.Default.GetString(iFan.binfo);
-                            iFanSpeed = Utility.GetSpecialValueFromStr(jsFan, "currentLevel");
+                            string text = System.Text.Encoding.Default.GetString(info.binfo);
+                            iFanSpeed = Utility.GetSpecialValueFromStr(text, "currentLevel");
                         }
                     }
-                    iFan = new Infos();
-                    iFan.binfo = new byte[5000];
-                    if (MyNVAPI.EnumClockFreq(0, ref iFan))
+                    info = new Infos();
+                    info.binfo = new byte[5000];
+                    if (MyNVAPI.EnumClockFreq(0, ref info))
                     {
-                        if (iFan.count > 0)
+                        if (info.count > 0)
                         {
-                            string jsFan = System.Text.Encoding.Default.GetString(iFan.binfo);
+                            string text = System.Text.Encoding.Default.GetString(info.binfo);
                             // The core clock saved here comes from EnumClockFreq's "cur" key, not
                             // from the value used by the core clock row.
-                            iGPUSpeed = Utility.GetSpecialValueFromStr(jsFan, "cur");
+                            iGPUSpeed = Utility.GetSpecialValueFromStr(text, "cur");
                         }
                     }
-                    iFan = new Infos();
-                    iFan.binfo = new byte[5000];
-                    if (MyNVAPI.GetPowerInfos(0, ref iFan) == true)
+                    info = new Infos();
+                    info.binfo = new byte[5000];
+                    if (MyNVAPI.GetPowerInfos(0, ref info) == true)
                     {
-                        if (iFan.count > 0)
+                        if (info.count > 0)
                         {
-                            string jsFan = System.Text.Encoding.Default.GetString(iFan.binfo);
-                            iPower= Utility.GetSpecialValueFromStr(jsFan, "powerLimitCurrent");
+                            string text = System.Text.Encoding.Default.GetString(info.binfo);
+                            iPower= Utility.GetSpecialValueFromStr(text, "powerLimitCurrent");
                         }
                     }
                     // The memory clock is taken from the box as shown, not read again, so an
@@ -799,8 +798,7 @@ namespace Colorful.OverClock
                 openFileDialog1.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string Path = openFileDialog1.FileName;
-                    CustomMade cs = Utility.GetCustomerData(Path);
+                    CustomMade cs = Utility.GetCustomerData(openFileDialog1.FileName);
                     int iFanSpeed, iGPUSpeed, iMemoryClock, iPower;
                     // All four fields must parse as integers, or nothing is applied.
                     if (int.TryParse(cs.FanSpeed, out iFanSpeed) && int.TryParse(cs.GPUClock, out iGPUSpeed) && int.TryParse(cs.MemoryClock, out iMemoryClock) && int.TryParse(cs.Power, out iPower))
@@ -870,7 +868,7 @@ namespace Colorful.OverClock
                     bool b2 = (iGPUSpeed == 0) ? true : MyNVAPI.SetGpuClock(CurrentGPUID, (int)iBaseGPUClock, iGPUSpeed);
                     bool b3 = (iMemoryClock == 0) ? true : MyNVAPI.SetMemClock(CurrentGPUID, (int)iBaseMemoryClock, iMemoryClock);
                     bool b4 = (iPower == 0) ? true : MyNVAPI.SetPower(0, 0, iPower);
-                    if (b1 && (b2 != false) && (b3 != false) && (b4 != false))
+                    if (b1 && b2 && b3 && b4)
                     {
                         System.Windows.Forms.MessageBox.Show("设置成功", "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }
