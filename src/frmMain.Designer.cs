@@ -29,7 +29,7 @@ namespace Colorful.OverClock
         private void InitializeComponent()
         {
             this.picLogo = new System.Windows.Forms.PictureBox();
-            this.lblGPUID = new System.Windows.Forms.Label();
+            this.lblCustomerID = new System.Windows.Forms.Label();
             this.lblCardName = new System.Windows.Forms.Label();
             this.lblCardInfo = new System.Windows.Forms.Label();
             this.btnMonitor = new System.Windows.Forms.Button();
@@ -48,13 +48,13 @@ namespace Colorful.OverClock
             this.picLogo.TabIndex = 0;
             this.picLogo.TabStop = false;
             // 
-            // lblGPUID
+            // lblCustomerID
             // 
-            this.lblGPUID.Location = new System.Drawing.Point(12, 80);
-            this.lblGPUID.Name = "lblGPUID";
-            this.lblGPUID.Size = new System.Drawing.Size(160, 16);
-            this.lblGPUID.TabIndex = 1;
-            this.lblGPUID.Text = "ID：";
+            this.lblCustomerID.Location = new System.Drawing.Point(12, 80);
+            this.lblCustomerID.Name = "lblCustomerID";
+            this.lblCustomerID.Size = new System.Drawing.Size(160, 16);
+            this.lblCustomerID.TabIndex = 1;
+            this.lblCustomerID.Text = "ID：";
             // 
             // lblCardName
             // 
@@ -111,7 +111,7 @@ namespace Colorful.OverClock
             this.Controls.Add(this.btnMonitor);
             this.Controls.Add(this.lblCardInfo);
             this.Controls.Add(this.lblCardName);
-            this.Controls.Add(this.lblGPUID);
+            this.Controls.Add(this.lblCustomerID);
             this.Controls.Add(this.picLogo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Location = new System.Drawing.Point(40, 20);
@@ -129,7 +129,7 @@ namespace Colorful.OverClock
         #endregion
 
         private System.Windows.Forms.PictureBox picLogo;
-        private System.Windows.Forms.Label lblGPUID;
+        private System.Windows.Forms.Label lblCustomerID;
         private System.Windows.Forms.Label lblCardName;
         private System.Windows.Forms.Label lblCardInfo;
         private System.Windows.Forms.Button btnMonitor;

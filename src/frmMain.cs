@@ -28,10 +28,10 @@ namespace Colorful.OverClock
         /// <summary>
         /// 主窗口显示的用户ID，个性设置中设置
         /// </summary>
-        public string GPUID
+        public string CustomerID
         {
-            get { return this.lblGPUID.Text.Substring(3); }
-            set { this.lblGPUID.Text = "ID：" + value; }
+            get { return this.lblCustomerID.Text.Substring(3); }
+            set { this.lblCustomerID.Text = "ID：" + value; }
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -53,7 +53,7 @@ namespace Colorful.OverClock
             this.lblCardInfo.Text = string.Format("制造工艺：{0}\r\nCUDA核心：{1}\r\nDirectX：{2}", card.Technology, card.CUDACore, card.DirectXSupport);
 
             // 个性设置中保存的ID和头像
-            this.GPUID = Utility.GetConfigurationValue("CustomersizeID") ?? "";
+            this.CustomerID = Utility.GetConfigurationValue("CustomersizeID") ?? "";
             if (Utility.GetConfigurationValue("Customersize") == "1")
             {
                 this.Logo = Image.FromFile(Application.StartupPath + @"\" + Utility.GetConfigurationValue("CustomersizeImage"));

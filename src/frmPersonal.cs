@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Media;
-using System.IO;
 
 namespace Colorful.OverClock
 {
@@ -54,12 +52,12 @@ namespace Colorful.OverClock
         {
             try
             {
-                string str = this.txtID.Text.Trim();
-                this.CustomerID = str;
+                string id = this.txtID.Text.Trim();
+                this.CustomerID = id;
                 // An empty ID is stored too. A failure here, or Owner not being a frmMain, shows
                 // an error box.
-                Utility.SetConfigurationValue("CustomersizeID", str);
-                ((frmMain)this.Owner).GPUID = str;
+                Utility.SetConfigurationValue("CustomersizeID", id);
+                ((frmMain)this.Owner).CustomerID = id;
                 System.Windows.Forms.MessageBox.Show("ID已设置", "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
             catch (Exception exception)
@@ -77,8 +75,8 @@ namespace Colorful.OverClock
                 string fileName = this.openFileDialog1.FileName;
                 string extension = System.IO.Path.GetExtension(fileName);
                 System.Drawing.Bitmap original = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(fileName);
-                // The picked image is scaled to 0x43 by 0x3d, that is 67 by 61 pixels.
-                this.imgCurrentLogo = Utility.ResizeImage(original, 0x43, 0x3d);
+                // The picked image is scaled to 67 by 61 pixels.
+                this.imgCurrentLogo = Utility.ResizeImage(original, 67, 61);
                 original.Dispose();
                 this.picLogo.Image = this.imgCurrentLogo;
                 // The name is an 18-digit timestamp plus the original extension, so each selection

@@ -80,7 +80,7 @@ namespace Colorful.OverClock.Tests
             this.Main.Show();
             Assert.Equal("GeForce GTX 680", Text(this.Main, "lblCardName"));
             Assert.Equal("制造工艺：28nm\r\nCUDA核心：1536\r\nDirectX：DirectX 11.1", Text(this.Main, "lblCardInfo"));
-            Assert.Equal("K-42", this.Main.GPUID);
+            Assert.Equal("K-42", this.Main.CustomerID);
             Assert.NotNull(this.Main.Logo);
         }
 
@@ -328,7 +328,7 @@ namespace Colorful.OverClock.Tests
             Assert.True(personal.ClientRectangle.Contains(Ui.Get<PictureBox>(personal, "picOKButton").Bounds));
             Ui.Get<TextBox>(personal, "txtID").Text = " Lee ";
             Assert.Equal(new[] { "ID已设置" }, Ui.Answer(() => Ui.Call(personal, "picIDButton_Click", null, null)));
-            Assert.Equal("Lee", this.Main.GPUID);
+            Assert.Equal("Lee", this.Main.CustomerID);
 
             // The dialog opens in a folder of its own, so Mono's file dialog has one thumbnail to make.
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
@@ -344,7 +344,7 @@ namespace Colorful.OverClock.Tests
             this.Main.Close();
             this.Main = new frmMain();
             this.Main.Show();
-            Assert.Equal("Lee", this.Main.GPUID);
+            Assert.Equal("Lee", this.Main.CustomerID);
             Assert.Equal(new Size(67, 61), this.Main.Logo.Size);
             Assert.NotSame(personal.imgCurrentLogo, this.Main.Logo);
             Directory.Delete(folder, true);
