@@ -36,7 +36,7 @@ namespace Colorful.OverClock
         /// </summary>
         static List<GraphicsCard> GetCardList()
         {
-            List<GraphicsCard> card = new List < GraphicsCard>  () { 
+            List<GraphicsCard> cards = new List < GraphicsCard>  () { 
                     new GraphicsCard("GeForce GTX 690","28nm","3072","DirectX 11.1")
                 ,new GraphicsCard("GeForce GTX 680","28nm","1536","DirectX 11.1")
                 ,new GraphicsCard("GeForce GTX 670","28nm","1344","DirectX 11.1")
@@ -68,7 +68,7 @@ namespace Colorful.OverClock
                 ,new GraphicsCard("GeForce GT 220","40nm","48","DirectX 10.1")
                 ,new GraphicsCard("GeForce G 210","40nm","16","DirectX 10.1")
             };
-            return card;
+            return cards;
         }
     }
 }
