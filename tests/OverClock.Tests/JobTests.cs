@@ -72,7 +72,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job01_StartShowsCardSpecsAndStoredId()
+        public void StartShowsCardSpecsAndStoredId()
         {
             this.Main.Close();
             Utility.SetConfigurationValue("CustomersizeID", "K-42");
@@ -85,7 +85,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job02_MonitorDrawsFiveCurvesAndToggles()
+        public void MonitorDrawsFiveCurvesAndToggles()
         {
             frmMonitor monitor = Owned<frmMonitor>();
             Assert.True(monitor.Visible);
@@ -115,7 +115,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job03_ExpertPanelShowsRowsAndFollowsCard()
+        public void ExpertPanelShowsRowsAndFollowsCard()
         {
             frmRight right = OpenRight();
             Assert.True(right.Visible);
@@ -138,7 +138,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job04_LockTogglesRowAndUnsupportedRowStaysLocked()
+        public void LockTogglesRowAndUnsupportedRowStaysLocked()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock1_DoubleClick", null, null);
@@ -156,7 +156,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job05_DraggedKnobFillsBoxPinnedAtTheEnds()
+        public void DraggedKnobFillsBoxPinnedAtTheEnds()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock1_DoubleClick", null, null);
@@ -184,7 +184,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job06_SetFanSpeed()
+        public void SetFanSpeed()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock1_DoubleClick", null, null);
@@ -201,7 +201,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job07_SetCoreClock()
+        public void SetCoreClock()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock2_DoubleClick", null, null);
@@ -213,7 +213,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job08_SetMemoryClock()
+        public void SetMemoryClock()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock3_DoubleClick", null, null);
@@ -225,7 +225,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job09_SetCoreVoltage()
+        public void SetCoreVoltage()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock4_DoubleClick", null, null);
@@ -242,7 +242,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job10_SetPowerLimit()
+        public void SetPowerLimit()
         {
             frmRight right = OpenRight();
             Ui.Call(right, "picLock6_DoubleClick", null, null);
@@ -253,7 +253,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job11_RestoreDefaults()
+        public void RestoreDefaults()
         {
             frmRight right = OpenRight();
             MyNVAPI.SetCoolerLevels(0, 90, 1);
@@ -265,7 +265,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job12_SaveSettings()
+        public void SaveSettings()
         {
             frmRight right = OpenRight();
             MyNVAPI.SetCoolerLevels(0, 66, 1);
@@ -279,7 +279,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job13_LoadSettings()
+        public void LoadSettings()
         {
             frmRight right = OpenRight();
             MyNVAPI.SetMemClock(0, 3500);
@@ -295,7 +295,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job14_GameMode()
+        public void GameMode()
         {
             frmRight right = OpenRight();
             PictureBox button = Ui.Get<PictureBox>(right, "picGameModeButton");
@@ -311,7 +311,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job15_AutoMode()
+        public void AutoMode()
         {
             frmRight right = OpenRight();
             MyNVAPI.SetCoolerLevels(0, 90, 1);
@@ -320,7 +320,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job16_PersonalIdAndLogoSurviveRestart()
+        public void PersonalIdAndLogoSurviveRestart()
         {
             Ui.Call(this.Main, "btnPersonal_Click", null, null);
             frmPersonal personal = Owned<frmPersonal>();
@@ -352,7 +352,7 @@ namespace Colorful.OverClock.Tests
         }
 
         [Fact]
-        public void Job17_DragByBackgroundRunsThroughUser32()
+        public void DragByBackgroundRunsThroughUser32()
         {
             frmRight right = OpenRight();
             Ui.Call(this.Main, "btnPersonal_Click", null, null);

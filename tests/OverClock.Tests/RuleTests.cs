@@ -7,7 +7,7 @@ namespace Colorful.OverClock.Tests
     public class RuleTests
     {
         [Fact]
-        public void Job18_EachPublicCallReachesTheCard()
+        public void EachPublicCallReachesTheCard()
         {
             Assert.True(MyNVAPI.RestoreAll(0));
             Assert.True(MyNVAPI.EnableOverclock(0, true));
